@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+[Serializable]
+public partial class playerLimit : MonoBehaviour {
+    public playerLimit() {
+        limit = -2f;
+    }
+    public virtual void Start() {
+        gameManager = GameObject.FindGameObjectWithTag("GameManager");
+    }
+    public virtual void Update() {
+        // Negated comparison also fires at exactly the limit; sends "hit" every frame while below.
+        if (!(transform.position.y > limit)) {
+            gameManager.SendMessage("hit");
+        }
+    }
+    public virtual void Main() {
+    }
+}
