@@ -2,6 +2,10 @@ using System;
 using UnityEngine;
 [Serializable]
 public partial class CamFollow2D : MonoBehaviour {
+    public Transform target;
+    public float dampTime, camPos, leftLimit, rightLimit;
+    private Vector3 velocity;
+    private bool started, camFlip;
     public CamFollow2D() {
         dampTime = 0.3f;
         velocity = Vector3.zero;

@@ -2,6 +2,8 @@ using System;
 using UnityEngine;
 [Serializable]
 public partial class playerLimit : MonoBehaviour {
+    public float limit;
+    private GameObject gameManager;
     public playerLimit() {
         limit = -2f;
     }
