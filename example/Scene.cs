@@ -1,4 +1,4 @@
-// The start: builds a scene, then plays the engine's and the GUI's part.
+// The start: builds a scene and plays the engine's and GUI's part.
 using System.Collections.Generic;
 using UnityEngine;
 

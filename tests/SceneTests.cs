@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// One class: the tests share static state.
+// One class: shared static state.
 public class SceneTests {
     [Fact]
     public void MenuStartRestoresSavedOffSwitchesAndKeepsOneJukeBox() {
