@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
-[Serializable]
-public partial class CamFollow2D : MonoBehaviour {
+public class CamFollow2D : MonoBehaviour {
     public Transform target;
     public float dampTime, camPos, leftLimit, rightLimit;
     private Vector3 velocity;

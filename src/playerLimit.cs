@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
-[Serializable]
-public partial class playerLimit : MonoBehaviour {
+public class playerLimit : MonoBehaviour {
     public float limit;
     private GameObject gameManager;
     public playerLimit() {
