@@ -49,7 +49,7 @@ public class SceneTests {
         Assert.Equal(stopped, cam.transform.position);
         cam.transform.position = new Vector3(150, 0, 0);
         cam.Update();
-        Assert.Equal(15, cam.transform.position.x);
+        Assert.Equal(cam.rightLimit, cam.transform.position.x);
     }
 
     [Fact]
